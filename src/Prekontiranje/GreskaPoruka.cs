@@ -1,0 +1,19 @@
+using Resources;
+
+namespace Prekontiranje
+{
+	public class GreskaPoruka : OsnovnaPoruka
+	{
+		/// <summary>
+		/// Error message: kind and title come from the string resources, and the result is preset
+		/// to Cancel.
+		/// </summary>
+		public GreskaPoruka()
+		{
+			this.PostaviVrstu(StringResources.VrstaGreskaPoruke());
+			this.Text=StringResources.NaslovGreska();
+			this.DialogResult=System.Windows.Forms.DialogResult.Cancel;
+
+		}
+	}
+}
