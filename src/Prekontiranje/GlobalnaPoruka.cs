@@ -2,7 +2,7 @@ using Resources;
 
 namespace Prekontiranje
 {
-	public class GlobalnaPoruka : OsnovnaPoruka
+	public class GlobalnaPoruka : Poruka
 	{
 		/// <summary>
 		/// Global message: its kind and title come from the string resources.

@@ -2,7 +2,7 @@ using Resources;
 
 namespace Prekontiranje
 {
-	public class GreskaPoruka : OsnovnaPoruka
+	public class GreskaPoruka : Poruka
 	{
 		/// <summary>
 		/// Error message: kind and title come from the string resources, and the result is preset

@@ -226,6 +226,10 @@ namespace Prekontiranje
 
 			}
 		}
+		public void PostaviVrstu(string vrsta)	//Vrsta poruke iz string resursa
+		{
+			Vrsta=Convert.ToInt32(vrsta);
+		}
 		/// <summary>
 		/// Any key, or a click on the panel or the text, closes the dialog, and ShowDialog then
 		/// returns Cancel.

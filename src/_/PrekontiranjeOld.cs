@@ -3,6 +3,7 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using Resources;
+using Prekontiranje;
 
 namespace  삾 {
 
@@ -90,7 +91,7 @@ namespace  삾 {
 		/// </summary>
 		private void Baza_Leave(object sender, System.EventArgs e){
 			if(Odustat.Focused || fdbBaza.Focused) return;
-			삿.삥 = Baza.Text.ToString();
+			VRMGlobal.BazaPrekontiranja = Baza.Text.ToString();
 			tGk = new 삢();
 			// The base select text is kept here because CommandText is overwritten below and
 			// rebuilt from this value later.
@@ -101,7 +102,7 @@ namespace  삾 {
 			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = StringResources.삺();
 			try{ ((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt); }
 			catch{
-				쁨.삾(StringResources.쁨());
+				Poruka.PorukaOK(StringResources.쁨());
 				return;
 			}
 			// With rows present, the first row in sort order gives the starting date. With none,
@@ -133,7 +134,7 @@ namespace  삾 {
 				// The table is cleared on every exit path so the next Fill starts empty instead of
 				// adding to stale rows.
 				dt.Clear();
-				쁨.삾(Novi.Text + StringResources.삿());
+				Poruka.PorukaOK(Novi.Text + StringResources.삿());
 				return;
 			}
 			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = select + StringResources.삯() + Escape(Stari.Text) + StringResources.쁕() + Escape(Datum.Text) + StringResources.삛();
@@ -206,7 +207,7 @@ namespace  삾 {
 			// confirm before the chart entry is renamed. Answering No leaves the postings recoded
 			// but the chart entry unchanged.
 			if(Datum.Value != firstDate) {
-				if (쁨.샐(StringResources.쁸()) == DialogResult.No)
+				if (Poruka.Upit(StringResources.쁸()) == DialogResult.No)
 					return;
 			}
 
@@ -527,8 +528,8 @@ namespace  삾 {
 		protected void AddImages(string imageName) {
 			// Two images are added per name, in the order normal then pressed, to match indices 0
 			// and 1.
-			imageList.Images.Add(샃.삾(imageName + StringResources.쁿()));
-			imageList.Images.Add(샃.삾(imageName + StringResources.삝()));
+			imageList.Images.Add(USKonfig.resursSlikaOut(imageName + StringResources.쁿()));
+			imageList.Images.Add(USKonfig.resursSlikaOut(imageName + StringResources.삝()));
 		}
 
 		private void PrintBtn_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e){
@@ -553,7 +554,7 @@ namespace  삾 {
 		/// therefore goes through that single connection.
 		/// </summary>
 		public TableBase() {
-			fbConn = new 샀().삾;
+			fbConn = new Konekcija().conn;
 			Data = new System.Data.DataTable();
 			SelectCommand = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			SelectCommand.CommandType = System.Data.CommandType.Text;
@@ -600,7 +601,7 @@ namespace  삾 {
 						// string
 						column.MaxLength = Convert.ToUInt16(parts[2]);
 						column.DefaultValue = StringResources.새();
-						if(name == StringResources.삐()) column.DefaultValue = 삿.삉;
+						if(name == StringResources.삐()) column.DefaultValue = VRMGlobal.삉;
 						break;
 					case 1:
 						// DateTime

@@ -1,0 +1,11 @@
+insert into KONTA values ('1000', 'Žiro račun');
+insert into KONTA values ('1200', 'Kupci');
+insert into KONTA values ('2200', 'Dobavljači');
+insert into KONTA values ('4000', 'Troškovi materijala');
+insert into GK values (1, '15.01.2024', '1200', '1000');
+insert into GK values (2, '20.02.2024', '1000', '1200');
+insert into GK values (3, '10.03.2024', '4000', '2200');
+insert into GK values (4, '05.04.2024', '1200', '1000');
+insert into GK values (5, '12.05.2024', '2200', '1200');
+insert into GK values (6, '30.06.2024', '1200', '4000');
+commit;
