@@ -126,6 +126,8 @@ namespace  삾 {
 		/// </summary>
 		private void Zamjeni_Click(object sender, System.EventArgs e){
 			if(Odustat.Focused) return;
+			// A previous recode left dt and dv on the chart table: point them at the ledger again.
+			dt = tGk.Data; dv = new System.Data.DataView(dt, null, StringResources.쁧(), System.Data.DataViewRowState.CurrentRows);
 			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = select + StringResources.샀() + Escape(Novi.Text) + StringResources.샎() + Escape(Novi.Text) + StringResources.샃();
 			((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt);
 			// dv is a view over dt, so its Count reflects the rows just filled. Any row found
