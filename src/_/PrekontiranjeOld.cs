@@ -87,12 +87,13 @@ namespace  삾 {
 
 		/// <summary>
 		/// Skipped when focus moved to Cancel or the browse button, so closing or browsing does not
-		/// open the database.
+		/// open the database. Under Mono, Leave comes before that control has focus, while
+		/// ActiveControl already names it.
 		/// </summary>
 		private void Baza_Leave(object sender, System.EventArgs e){
-			if(Odustat.Focused || fdbBaza.Focused) return;
+			if(Odustat.Focused || fdbBaza.Focused || ActiveControl == Odustat || ActiveControl == fdbBaza) return;
 			VRMGlobal.BazaPrekontiranja = Baza.Text.ToString();
-			tGk = new 삢();
+			try{ tGk = new 삢();
 			// The base select text is kept here because CommandText is overwritten below and
 			// rebuilt from this value later.
 			select = ((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText;
@@ -100,7 +101,7 @@ namespace  삾 {
 			dv = new System.Data.DataView(dt);
 			dv.Sort = StringResources.쁧();
 			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = StringResources.삺();
-			try{ ((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt); }
+			((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt); }
 			catch{
 				Poruka.PorukaOK(StringResources.쁨());
 				return;
