@@ -1,9 +1,10 @@
 #!/usr/bin/env bash
-# Creates a ledger database file (default /tmp/firebird/PRIMJER.FDB) through the running server,
-# from schema.sql and the sample rows of primjer.sql. An existing file of that name is replaced.
+# Creates a ledger database file through the running server (by default
+# /var/lib/firebird/3.0/data/PRIMJER.FDB, in the folder Debian gives Firebird databases) from
+# schema.sql and the sample rows of primjer.sql. An existing file of that name is replaced.
 set -e
 here=$(dirname "$0")
-db=$(realpath -m "${1:-/tmp/firebird/PRIMJER.FDB}")
+db=$(realpath -m "${1:-/var/lib/firebird/3.0/data/PRIMJER.FDB}")
 [ -d "$(dirname "$db")" ] || install -d -o firebird -g firebird "$(dirname "$db")"
 rm -f "$db"
 { echo "create database 'localhost:$db' user 'SYSDBA' password 'masterkey' default character set UTF8;"; cat "$here/schema.sql" "$here/primjer.sql"; } | isql-fb -b -q -ch UTF8

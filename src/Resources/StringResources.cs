@@ -48,7 +48,7 @@ namespace Resources
 
 		// Files and pictures
 		public static string 샐() { return ".FDB"; }
-		public static string 삥() { return "."; }
+		public static string 삥() { return "/var/lib/firebird/3.0/data"; }
 		public static string 삆() { return "Firebird baze (*.fdb)|*.fdb;*.FDB|Sve datoteke (*.*)|*.*"; }
 		public static string 쁿() { return "Gore"; }
 		public static string 삝() { return "Dolje"; }
