@@ -64,7 +64,6 @@ namespace Prekontiranje.Tests
 
 		public TestBaza()
 		{
-			VRMGlobal.BazaPrekontiranja = Put;
 			FbConnection.CreateDatabase(Cs);
 			using (var conn = new FbConnection(Cs))
 			{
