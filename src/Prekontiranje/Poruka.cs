@@ -139,21 +139,21 @@ namespace Prekontiranje
 			Poruka poruka = new Poruka();
 			poruka.TextPoruke = textPoruke;
 			poruka.Vrsta=0;
-			return poruka.ShowDialog();
+			using(poruka) return poruka.ShowDialog();
 		}
 		public static DialogResult PorukaOK(int vrsta, string textPoruke) //Statička metoda, možemo instancirati druge vrste poruka
 		{
 			Poruka poruka = new Poruka();
 			poruka.TextPoruke = textPoruke;
 			poruka.Vrsta=vrsta;
-			return poruka.ShowDialog();
+			using(poruka) return poruka.ShowDialog();
 		}
 		public static DialogResult Upit(string textPoruke) //Statička metoda
 		{
 			Poruka poruka = new Poruka();
 			poruka.TextPoruke = textPoruke;
 			poruka.Vrsta=3;
-			return poruka.ShowDialog();
+			using(poruka) return poruka.ShowDialog();
 		}
 		public string TextPoruke		//Property za tekst poruke
 		{
@@ -169,6 +169,8 @@ namespace Prekontiranje
 				Bitmap objBitmap1 = new Bitmap(1,1);
 				Graphics objGraphics1 = Graphics.FromImage(objBitmap1);
 				SizeF size1 = objGraphics1.MeasureString(Por.Text,Por.Font);
+				objGraphics1.Dispose();
+				objBitmap1.Dispose();
 
 				// The width is kept between 150 and 800. Above 800 the text wraps, and each full
 				// 800 adds 20 px of height. For example, 1030 gives width 800, mn 40 and a client

@@ -502,7 +502,7 @@ namespace  삾 {
 			UputaForm form = new UputaForm();
 			string text = global::Altetro.Properties.Resources.Prekontiranje;
 			form.Uputa.Rtf = text;
-			return(form.ShowDialog());
+			using(form) return(form.ShowDialog());
 		}
 
 		private void Por_Click(object sender, System.EventArgs e) {
