@@ -29,7 +29,7 @@ namespace Prekontiranje.Tests
 		[Fact]
 		public void ImageButtons_ShowTheSecondPictureWhilePressed_AndOdustatClosesTheWindow()
 		{
-			foreach (ImageButton b in new ImageButton[] { new 쁕(), new 삛() })
+			foreach (ImageButton b in new ImageButton[] { new OdustatButton(), new ZamjeniButton() })
 			{
 				Assert.Equal(2, b.ImageList.Images.Count);
 				Pomoc.Zovi(b, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
@@ -39,7 +39,7 @@ namespace Prekontiranje.Tests
 			}
 			var form = new 삾.Prekontiranje();
 			form.Show();
-			Pomoc.Polje<쁕>(form, "Odustat").PerformClick();
+			Pomoc.Polje<OdustatButton>(form, "Odustat").PerformClick();
 			Assert.True(form.IsDisposed);
 		}
 
@@ -78,7 +78,7 @@ namespace Prekontiranje.Tests
 		[Fact]
 		public void DateBox_ShowsItsValueAsText_TakesTypedDates_AndKeepsItsRange()
 		{
-			var d = new 삺 { RangeMin = new DateTime(1900, 1, 1), RangeMax = new DateTime(9998, 12, 31) };
+			var d = new DateBox { RangeMin = new DateTime(1900, 1, 1), RangeMax = new DateTime(9998, 12, 31) };
 			d.Value = new DateTime(2024, 3, 5);
 			Assert.Equal("05.03.2024", d.Text);
 			d.Day = 31; d.Month = 12; d.Year = 2023;
@@ -112,7 +112,7 @@ namespace Prekontiranje.Tests
 		{
 			var t = new DataTable();
 			t.Columns.Add("ID");
-			VRMGlobal.삉 = "ana";
+			VRMGlobal.Korisnik = "ana";
 			ColumnBuilder.AddColumns(t, new[] { "NAZIV;0;40", "DATUM;1;0", "IZNOS;2;0;Iznos u kn", "BROJ;3;0", "RED;4;0", "OZNAKA;5;1",
 				"SLIKA;6;0", "PROMJENA;7;0", "ZATVOREN;8;0", "KORISNIK;0;10", "SIFRA;0;5;Šifra; X1 ", "PUNI;0;50;Puni;; NAZIV + SIFRA" });
 			Assert.Equal(new[] { typeof(string), typeof(string), typeof(DateTime), typeof(double), typeof(short), typeof(int), typeof(string),

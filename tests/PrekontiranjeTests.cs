@@ -17,7 +17,7 @@ namespace Prekontiranje.Tests
 		const string KONTA = "select KONTO from KONTA order by KONTO";
 		readonly 삾.Prekontiranje form = new 삾.Prekontiranje();
 
-		삺 Datum { get { return Pomoc.Polje<삺>(form, "Datum"); } }
+		DateBox Datum { get { return Pomoc.Polje<DateBox>(form, "Datum"); } }
 		ListBox Memo { get { return Pomoc.Polje<ListBox>(form, "Memo"); } }
 
 		List<string> Otvori(string put)
@@ -65,7 +65,7 @@ namespace Prekontiranje.Tests
 			form.Show();
 			Pomoc.Polje<TextBox>(form, "Baza").Text = "nema.fdb";
 			Assert.Empty(Pomoc.Poruke(DialogResult.OK, () => form.ActiveControl = Pomoc.Polje<Button>(form, "fdbBaza")));
-			Assert.Null(Pomoc.Polje<삢>(form, "tGk"));
+			Assert.Null(Pomoc.Polje<GkTable>(form, "tGk"));
 			form.Close();
 		}
 

@@ -7,6 +7,6 @@ namespace Prekontiranje
 	{
 		public static string Host = "localhost";		//Firebird server, ovo računalo
 		public static string BazaPrekontiranja;			//Datoteka baze, iz polja Baza
-		public static string 삉 = "";					//Default kolone KORISNIK
+		public static string Korisnik = "";				//Default kolone KORISNIK
 	}
 }

@@ -6,8 +6,8 @@ namespace 삾 {
 	/// <summary>
 	/// Odustat button: its normal and pressed pictures.
 	/// </summary>
-	public class 쁕 : ImageButton {
-		public 쁕() {
+	public class OdustatButton : ImageButton {
+		public OdustatButton() {
 			AddImages("Odustat");
 		}
 	}
@@ -15,8 +15,8 @@ namespace 삾 {
 	/// <summary>
 	/// Zamjeni button: its normal and pressed pictures.
 	/// </summary>
-	public class 삛 : ImageButton {
-		public 삛() {
+	public class ZamjeniButton : ImageButton {
+		public ZamjeniButton() {
 			AddImages("Zamjeni");
 		}
 	}
@@ -25,7 +25,7 @@ namespace 삾 {
 	/// Date box. Text is the date as dd.MM.yyyy, the form Firebird reads; a typed date within
 	/// RangeMin..RangeMax becomes Value, and Value, Day, Month and Year set the text.
 	/// </summary>
-	public class 삺 : TextBox {
+	public class DateBox : TextBox {
 		const string Oblik = "dd.MM.yyyy";
 		DateTime datum = DateTime.Today;
 

@@ -8,7 +8,7 @@ using Prekontiranje;
 namespace  삾 {
 
 	public class Prekontiranje : System.Windows.Forms.Form {
-		삢 tGk;
+		GkTable tGk;
 		System.Data.DataTable dt;
 		System.Data.DataView dv;
 
@@ -19,15 +19,15 @@ namespace  삾 {
 		private System.Windows.Forms.Button fdbBaza;
 		private System.Windows.Forms.TextBox Baza;
 		private System.Windows.Forms.Label label3;
-		private 쁕 Odustat;
-		private 삛 Zamjeni;
+		private OdustatButton Odustat;
+		private ZamjeniButton Zamjeni;
 		private System.Windows.Forms.ProgressBar Progres;
 		private System.Windows.Forms.TextBox Stari;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.TextBox Novi;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.ListBox Memo;
-		private 삺 Datum;
+		private DateBox Datum;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.ToolTip toolTip1;
 		private System.ComponentModel.IContainer components;
@@ -93,7 +93,7 @@ namespace  삾 {
 		private void Baza_Leave(object sender, System.EventArgs e){
 			if(Odustat.Focused || fdbBaza.Focused || ActiveControl == Odustat || ActiveControl == fdbBaza) return;
 			VRMGlobal.BazaPrekontiranja = Baza.Text.ToString();
-			try{ tGk = new 삢();
+			try{ tGk = new GkTable();
 			// The base select text is kept here because CommandText is overwritten below and
 			// rebuilt from this value later.
 			select = ((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText;
@@ -196,7 +196,7 @@ namespace  삾 {
 			// zatvaranje PromjenaKontaOrman
 			// ===============================
 
-			새 accounts = new 새();
+			KontaTable accounts = new KontaTable();
 			// dt and dv are repointed to the chart table. The ledger table is not used after this
 			// in this handler.
 			dt = accounts.Data;
@@ -260,9 +260,9 @@ namespace  삾 {
 			label3 = new System.Windows.Forms.Label();
 			Memo = new System.Windows.Forms.ListBox();
 			toolTip1 = new System.Windows.Forms.ToolTip(components);
-			Datum = new 삺();
-			Odustat = new 쁕();
-			Zamjeni = new 삛();
+			Datum = new DateBox();
+			Odustat = new OdustatButton();
+			Zamjeni = new ZamjeniButton();
 			Glava.SuspendLayout();
 			SuspendLayout();
 			// 
@@ -604,7 +604,7 @@ namespace  삾 {
 						// string
 						column.MaxLength = Convert.ToUInt16(parts[2]);
 						column.DefaultValue = StringResources.새();
-						if(name == StringResources.삐()) column.DefaultValue = VRMGlobal.삉;
+						if(name == StringResources.삐()) column.DefaultValue = VRMGlobal.Korisnik;
 						break;
 					case 1:
 						// DateTime

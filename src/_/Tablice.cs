@@ -6,8 +6,8 @@ namespace 삾 {
 	/// The ledger (GK): postings with a date and two account columns. The form extends the base
 	/// select with its conditions; Update writes both account columns of a changed posting.
 	/// </summary>
-	public class 삢 : TableBase {
-		public 삢() {
+	public class GkTable : TableBase {
+		public GkTable() {
 			ColumnDefinitions = new string[] {"ID;4;0", "DATUM;1;0", "KONTO;0;20", "PKONTO;0;20"};
 			ColumnBuilder.AddColumns(Data, ColumnDefinitions);
 			SelectCommand.CommandText = "select ID, DATUM, KONTO, PKONTO from GK";
@@ -22,8 +22,8 @@ namespace 삾 {
 	/// The chart of accounts (KONTA), keyed by KONTO. Update renames an entry's code, matching the
 	/// row by its original code.
 	/// </summary>
-	public class 새 : TableBase {
-		public 새() {
+	public class KontaTable : TableBase {
+		public KontaTable() {
 			ColumnDefinitions = new string[] {"KONTO;0;20", "NAZIV;0;60"};
 			ColumnBuilder.AddColumns(Data, ColumnDefinitions);
 			SelectCommand.CommandText = "select KONTO, NAZIV from KONTA";
