@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Resources;
 using Xunit;
-using 삾;
 
 namespace Prekontiranje.Tests
 {
@@ -19,7 +18,7 @@ namespace Prekontiranje.Tests
 		[Fact]
 		public void F1_ShowsTheHelpText_AndAClickClosesIt()
 		{
-			var form = new 삾.Prekontiranje();
+			var form = new Prekontiranje();
 			var msg = new Message();
 			var shown = Pomoc.Dijalozi<UputaForm>(u => Pomoc.Polje<RichTextBox>(u, "Uputa").Text, u => Pomoc.Zovi(u, "Por_Click", u, EventArgs.Empty),
 				() => Assert.True((bool)Pomoc.Zovi(form, "ProcessCmdKey", msg, Keys.F1)));
@@ -37,7 +36,7 @@ namespace Prekontiranje.Tests
 				Pomoc.Zovi(b, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 				Assert.Equal(0, b.ImageIndex);
 			}
-			var form = new 삾.Prekontiranje();
+			var form = new Prekontiranje();
 			form.Show();
 			Pomoc.Polje<OdustatButton>(form, "Odustat").PerformClick();
 			Assert.True(form.IsDisposed);
@@ -97,7 +96,7 @@ namespace Prekontiranje.Tests
 			Directory.CreateDirectory(dir);
 			File.WriteAllText(Path.Combine(dir, "opis.txt"), "");
 			File.WriteAllText(Path.Combine(dir, "knjige.fdb"), "");
-			var form = new 삾.Prekontiranje();
+			var form = new Prekontiranje();
 			try
 			{
 				Directory.SetCurrentDirectory(dir);

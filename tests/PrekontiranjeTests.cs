@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Resources;
 using Xunit;
-using 삾;
 
 namespace Prekontiranje.Tests
 {
@@ -15,7 +14,7 @@ namespace Prekontiranje.Tests
 	{
 		const string GK = "select ID, KONTO, PKONTO from GK order by ID";
 		const string KONTA = "select KONTO from KONTA order by KONTO";
-		readonly 삾.Prekontiranje form = new 삾.Prekontiranje();
+		readonly Prekontiranje form = new Prekontiranje();
 
 		DateBox Datum { get { return Pomoc.Polje<DateBox>(form, "Datum"); } }
 		ListBox Memo { get { return Pomoc.Polje<ListBox>(form, "Memo"); } }

@@ -8,7 +8,7 @@ namespace Prekontiranje
 		[STAThread]
 		static void Main()
 		{
-			Application.Run(new 삾.Prekontiranje());
+			Application.Run(new Prekontiranje());
 		}
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Forms;
 
-namespace 삾 {
+namespace Prekontiranje {
 	/// <summary>
 	/// Odustat button: its normal and pressed pictures.
 	/// </summary>

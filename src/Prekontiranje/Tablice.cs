@@ -1,7 +1,7 @@
 using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 
-namespace 삾 {
+namespace Prekontiranje {
 	/// <summary>
 	/// The ledger (GK): postings with a date and two account columns. The form extends the base
 	/// select with its conditions; Update writes both account columns of a changed posting.

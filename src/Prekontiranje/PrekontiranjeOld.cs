@@ -3,9 +3,8 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using Resources;
-using Prekontiranje;
 
-namespace  삾 {
+namespace Prekontiranje {
 
 	public class Prekontiranje : System.Windows.Forms.Form {
 		GkTable tGk;
