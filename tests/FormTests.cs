@@ -20,7 +20,7 @@ namespace Prekontiranje.Tests
 		{
 			var form = new Prekontiranje();
 			var msg = new Message();
-			var shown = Pomoc.Dijalozi<UputaForm>(u => Pomoc.Polje<RichTextBox>(u, "Uputa").Text, u => Pomoc.Zovi(u, "Por_Click", u, EventArgs.Empty),
+			var shown = Pomoc.Dijalozi<UputaForm>(u => Pomoc.Polje<RichTextBox>(u, "Uputa").Text, u => Pomoc.Zovi(u, "Uputa_Click", u, EventArgs.Empty),
 				() => Assert.True((bool)Pomoc.Zovi(form, "ProcessCmdKey", msg, Keys.F1)));
 			Assert.Contains("Zamijeni", Assert.Single(shown));
 		}

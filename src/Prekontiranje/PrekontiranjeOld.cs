@@ -479,7 +479,7 @@ namespace Prekontiranje {
 			this.Uputa.Size = new System.Drawing.Size(560, 377);
 			this.Uputa.TabIndex = 0;
 			this.Uputa.Text = StringResources.쁥();
-			this.Uputa.Click += new System.EventHandler(this.Por_Click);
+			this.Uputa.Click += new System.EventHandler(this.Uputa_Click);
 			this.AutoScaleBaseSize = new System.Drawing.Size(7, 19);
 			this.BackColor = Color.FromName("Azure");
 			this.ClientSize = new System.Drawing.Size(600, 417);
@@ -504,7 +504,7 @@ namespace Prekontiranje {
 			using(form) return(form.ShowDialog());
 		}
 
-		private void Por_Click(object sender, System.EventArgs e) {
+		private void Uputa_Click(object sender, System.EventArgs e) {
 			Close();
 		}
 	}
@@ -523,8 +523,8 @@ namespace Prekontiranje {
 			Size = new System.Drawing.Size(120, 30);
 			Font = new System.Drawing.Font(StringResources.삎(), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 			ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			MouseUp += new System.Windows.Forms.MouseEventHandler(PrintBtn_MouseUp);
-			MouseDown += new System.Windows.Forms.MouseEventHandler(PrintBtn_MouseDown);
+			MouseUp += new System.Windows.Forms.MouseEventHandler(ImageButton_MouseUp);
+			MouseDown += new System.Windows.Forms.MouseEventHandler(ImageButton_MouseDown);
 		}
 
 		protected void AddImages(string imageName) {
@@ -534,11 +534,11 @@ namespace Prekontiranje {
 			imageList.Images.Add(USKonfig.resursSlikaOut(imageName + StringResources.삝()));
 		}
 
-		private void PrintBtn_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e){
+		private void ImageButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e){
 			ImageIndex = 1;
 		}
 
-		protected virtual void PrintBtn_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
+		protected virtual void ImageButton_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
 			ImageIndex = 0;
 		}
 	}
