@@ -185,7 +185,7 @@ namespace Prekontiranje
 					{
 						//Multiline:
 						NewWidth=800;
-						mn=20 + (int)Math.Floor((decimal)SirinaTeksta / 800) * 20;
+						mn=20 + SirinaTeksta / 800 * 20;
 					}
 					else 
 					{
@@ -217,8 +217,8 @@ namespace Prekontiranje
 				// For example, width 218 puts Da at 43 and Ne at 104.
 				if (vrsta==3) 
 				{
-					int Sirina=(int)this.ClientSize.Width;
-					int Visina=(int)this.ClientSize.Height;
+					int Sirina=this.ClientSize.Width;
+					int Visina=this.ClientSize.Height;
 					this.ClientSize=new System.Drawing.Size(Sirina,Visina+38);
 					this.Da.Left=Sirina/5;
 					this.Da.Visible=true;

@@ -64,8 +64,7 @@ namespace Prekontiranje {
 			// Only the current directory is scanned, and the first file whose upper-cased name
 			// contains the marker fills Baza. A match at position 0 is not counted, because the
 			// test is > 0.
-			string[] fileList = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory());
-			foreach(string fileName in fileList){
+			foreach(string fileName in System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory())){
 				if(fileName.ToUpper().IndexOf(StringResources.샐())  >  0) {
 					Baza.Text = fileName;
 					return;
@@ -91,16 +90,16 @@ namespace Prekontiranje {
 		/// </summary>
 		private void Baza_Leave(object sender, System.EventArgs e){
 			if(Odustat.Focused || fdbBaza.Focused || ActiveControl == Odustat || ActiveControl == fdbBaza) return;
-			VRMGlobal.BazaPrekontiranja = Baza.Text.ToString();
+			VRMGlobal.BazaPrekontiranja = Baza.Text;
 			try{ tGk = new GkTable();
 			// The base select text is kept here because CommandText is overwritten below and
 			// rebuilt from this value later.
-			select = ((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText;
+			select = tGk.Adapter.SelectCommand.CommandText;
 			dt = tGk.Data;
 			dv = new System.Data.DataView(dt);
 			dv.Sort = StringResources.쁧();
-			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = StringResources.삺();
-			((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt); }
+			tGk.Adapter.SelectCommand.CommandText = StringResources.삺();
+			tGk.Adapter.Fill(dt); }
 			catch{
 				Poruka.PorukaOK(StringResources.쁨());
 				return;
@@ -128,8 +127,8 @@ namespace Prekontiranje {
 			if(Odustat.Focused) return;
 			// A previous recode left dt and dv on the chart table: point them at the ledger again.
 			dt = tGk.Data; dv = new System.Data.DataView(dt, null, StringResources.쁧(), System.Data.DataViewRowState.CurrentRows);
-			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = select + StringResources.샀() + Escape(Novi.Text) + StringResources.샎() + Escape(Novi.Text) + StringResources.샃();
-			((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt);
+			tGk.Adapter.SelectCommand.CommandText = select + StringResources.샀() + Escape(Novi.Text) + StringResources.샎() + Escape(Novi.Text) + StringResources.샃();
+			tGk.Adapter.Fill(dt);
 			// dv is a view over dt, so its Count reflects the rows just filled. Any row found
 			// means the new code is already in use.
 			if(dv.Count > 0){
@@ -139,8 +138,8 @@ namespace Prekontiranje {
 				Poruka.PorukaOK(Novi.Text + StringResources.삿());
 				return;
 			}
-			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = select + StringResources.삯() + Escape(Stari.Text) + StringResources.쁕() + Escape(Datum.Text) + StringResources.삛();
-			((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt);
+			tGk.Adapter.SelectCommand.CommandText = select + StringResources.삯() + Escape(Stari.Text) + StringResources.쁕() + Escape(Datum.Text) + StringResources.삛();
+			tGk.Adapter.Fill(dt);
 			Memo.Items.Clear();
 			Progres.Maximum = dv.Count;
 			Progres.Value = 0;
@@ -154,13 +153,13 @@ namespace Prekontiranje {
 				row[StringResources.삢()] = Novi.Text;
 				row.EndEdit();
 				if(counter == 100){
-					((System.Data.Common.DbDataAdapter)tGk.Adapter).Update(dt);
+					tGk.Adapter.Update(dt);
 					Progres.Value = i;
 					counter = 0;
 				}
 				counter ++;
 			}
-			((System.Data.Common.DbDataAdapter)tGk.Adapter).Update(dt);
+			tGk.Adapter.Update(dt);
 			dt.Clear();
 
 			Memo.Items.Add(StringResources.새());
@@ -168,8 +167,8 @@ namespace Prekontiranje {
 			Memo.Items.Add(StringResources.삷() + Stari.Text + StringResources.삨() + Novi.Text + StringResources.쁟());
 			Memo.Refresh();
 
-			((System.Data.Common.DbCommand)tGk.Adapter.SelectCommand).CommandText = select + StringResources.쁤() + Escape(Stari.Text) + StringResources.쁕() + Escape(Datum.Text) + StringResources.삛();
-			((System.Data.Common.DbDataAdapter)tGk.Adapter).Fill(dt);
+			tGk.Adapter.SelectCommand.CommandText = select + StringResources.쁤() + Escape(Stari.Text) + StringResources.쁕() + Escape(Datum.Text) + StringResources.삛();
+			tGk.Adapter.Fill(dt);
 			Progres.Maximum = dv.Count;
 			Progres.Value = 0;
 			counter  = 0;
@@ -179,13 +178,13 @@ namespace Prekontiranje {
 				row[StringResources.삳()] = Novi.Text;
 				row.EndEdit();
 				if(counter == 100){
-					((System.Data.Common.DbDataAdapter)tGk.Adapter).Update(dt);
+					tGk.Adapter.Update(dt);
 					Progres.Value = i;
 					counter = 0;
 				}
 				counter ++;
 			}
-			((System.Data.Common.DbDataAdapter)tGk.Adapter).Update(dt);
+			tGk.Adapter.Update(dt);
 			dt.Clear();
 			Memo.Items.Add(StringResources.새());
 			Memo.Items.Add(StringResources.삶() + Stari.Text + StringResources.삨() + Novi.Text + StringResources.쁟());
@@ -200,7 +199,7 @@ namespace Prekontiranje {
 			// in this handler.
 			dt = accounts.Data;
 			dv = new System.Data.DataView(dt);
-			((System.Data.Common.DbDataAdapter)accounts.Adapter).Fill(dt);
+			accounts.Adapter.Fill(dt);
 			// Find searches by the sort key, so Sort must be set before the lookup below.
 			dv.Sort = StringResources.삢();
 			Odustat.Focus();
@@ -221,7 +220,7 @@ namespace Prekontiranje {
 				account.BeginEdit();
 				account[StringResources.삢()] = Novi.Text;
 				account.EndEdit();
-				((System.Data.Common.DbDataAdapter)accounts.Adapter).Update(dt);
+				accounts.Adapter.Update(dt);
 				Memo.Items.Add(StringResources.새());
 				Memo.Items.Add(StringResources.샏() + Stari.Text + StringResources.쁢() + Novi.Text + StringResources.쁟());
 				Memo.Refresh();
@@ -499,8 +498,7 @@ namespace Prekontiranje {
 			// The title argument is not used here. The help text always comes from the same RTF
 			// resource.
 			UputaForm form = new UputaForm();
-			string text = global::Altetro.Properties.Resources.Prekontiranje;
-			form.Uputa.Rtf = text;
+			form.Uputa.Rtf = global::Altetro.Properties.Resources.Prekontiranje;
 			using(form) return(form.ShowDialog());
 		}
 
@@ -597,8 +595,7 @@ namespace Prekontiranje {
 				string name = parts[0].Trim();
 				table.Columns.Add(new System.Data.DataColumn(name));
 				System.Data.DataColumn column = table.Columns[i + startIndex];
-				int type = Convert.ToUInt16(parts[1]);
-				switch(type){
+				switch(Convert.ToUInt16(parts[1])){
 					case 0:
 						// string
 						column.MaxLength = Convert.ToUInt16(parts[2]);
@@ -623,7 +620,7 @@ namespace Prekontiranje {
 					case 4:
 						// int
 						column.DataType = typeof(int);
-						column.DefaultValue = (int)0;
+						column.DefaultValue = 0;
 						break;
 					case 5:
 						// char
@@ -643,7 +640,7 @@ namespace Prekontiranje {
 					case 8:
 						// bool
 						column.DataType = typeof(bool);
-						column.DefaultValue = (bool)false;
+						column.DefaultValue = false;
 						break;
 				}
 				// The caption defaults to the first letter as written plus the rest in lower case.
